@@ -1,0 +1,151 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+
+/// <summary>
+/// Shows the items picked in the first scene on the creature and starts its own level with the tube
+/// counter cleared.
+/// </summary>
+public class Level4 : MonoBehaviour
+{
+
+    public static Level4 instance;
+
+
+    public GameObject[] tubes;
+    public GameObject Dolphine;
+
+
+    // Use this for initialization
+    void Start()
+    {
+        // The first Level4 to start is kept; the static field is never cleared here, so it can
+        // outlive its scene.
+        if (instance == null)
+        {
+            instance = this;
+        }
+        #region passing values from level1
+        // At most one cap is shown: the first whose stored value matches.
+        if (GeneralClass.dolcap1 == "cap1")
+        {
+            GameObject.Find("dolcap1").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+        }
+        else if (GeneralClass.dolcap2 == "cap2")
+        {
+            GameObject.Find("dolcap2").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+        }
+        else if (GeneralClass.dolcap3 == "cap3")
+        {
+            GameObject.Find("dolcap3").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+        }
+		else if (GeneralClass.dolcap4 == "cap4")
+        {
+            GameObject.Find("dolcap4").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+        }
+
+				
+        if (GeneralClass.dolmustache1 == "mustach1")
+        {
+            GameObject.Find("dolmustache1").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+        }
+        else if (GeneralClass.dolmustache2 == "mustach2")
+        {
+            GameObject.Find("dolmustache2").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+        }
+        else if (GeneralClass.dolmustache3 == "mustach3")
+        {
+            GameObject.Find("dolmustache3").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+        }
+		else if (GeneralClass.dolmustache4 == "mustach4")
+        {
+            GameObject.Find("dolmustache4").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+        }
+
+
+				// With no trail stored, every test fails and no trail sprite is shown.
+				if (GeneralClass.doltrail1 == "trail1")
+		        {
+		            GameObject.Find("doltrail1").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+		        }
+		        else if (GeneralClass.doltrail2 == "trail2")
+		        {
+		            GameObject.Find("doltrail2").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+		        }
+		        else if (GeneralClass.doltrail3 == "trail3")
+		        {
+		            GameObject.Find("doltrail3").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+		        }
+				else if (GeneralClass.doltrail4 == "trail4")
+		        {
+		            GameObject.Find("doltrail4").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+		        }
+        #endregion end
+
+        // The level name and tube counter are reset each start, so replays begin from zero tubes.
+        GeneralClass.Level = "Level4";
+        GeneralClass.tubescount = 0;
+        Dolphine1();
+        Wave1();
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+
+    void Wave1()
+    {
+        GameObject.Find("wave1").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 0.0f);
+        GameObject.Find("wave2").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+        Invoke("Wave2", 1.5f);
+    }
+
+    void Wave2()
+    {
+        GameObject.Find("wave1").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+        GameObject.Find("wave2").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 0.0f);
+        Invoke("Wave1", 1.5f);
+    }
+
+
+    void Dolphine1()
+    {
+        GameObject.Find("dolphine1").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 0.0f);
+        GameObject.Find("dolphine2").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+        Invoke("Dolphine2", 1.0f);
+    }
+
+    void Dolphine2()
+    {
+
+        GameObject.Find("dolphine1").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+        GameObject.Find("dolphine2").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 0.0f);
+        Invoke("Dolphine1", 1.0f);
+    }
+
+    /// <summary>
+    /// Public so other objects can reveal the button when the level is finished; each call adds
+    /// another niddle component.
+    /// </summary>
+    public void ShowNextBtn()
+    {
+        GameObject.Find("nextbtn").GetComponent<tk2dSprite>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
+
+        GameObject.Find("nextbtn").GetComponent<tk2dButton>().enabled = true;
+        GameObject.Find("nextbtn").AddComponent<niddle>();
+
+
+    }
+    /// <summary>
+    /// Logs the event and loads level selection without showing an ad.
+    /// </summary>
+    void NextBtn()
+    {
+        AdsManager.Instance.Update_Firebase_Analytics("2_LevelSelection");
+        SceneManager.LoadScene("SelectionScene");
+    }
+}
