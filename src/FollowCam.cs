@@ -17,10 +17,10 @@ public class FollowCam : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Following happens only while the camera is strictly inside the range. The clamps below
-		// then pull it just inside, to -0.001 or -0.84999, so following resumes on the next frame.
+		// Following happens only while the camera is inside the range, above -0.85 and up to 0. The
+		// clamps below then pull it just inside, to -0.001 or -0.84999, so following resumes on the next frame.
 		if (transform.position.y > -0.85f) {
-			if( transform.position.y < 0){
+			if( transform.position.y <= 0){
 				transform.position = new Vector3 (transform.position.x, dolphin.transform.position.y, -10);
 			}
 		}

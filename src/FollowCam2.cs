@@ -15,7 +15,7 @@ public class FollowCam2 : MonoBehaviour
     {
         if (transform.position.y > -0.85f)
         {
-            if (transform.position.y <0)
+            if (transform.position.y <= 0)
             {
                 transform.position = new Vector3(transform.position.x, dolphin.transform.position.y, -10);
             }
@@ -24,8 +24,8 @@ public class FollowCam2 : MonoBehaviour
         if(transform.position.y > 0)
         {
             print("up...!!!");
-            // Clamp just inside the band, not onto 0, so next frame's follow check, which needs y
-            // strictly inside, still fires.
+            // Clamp just inside the band so next frame's follow check, which needs y above -0.85
+            // and at most 0, still fires.
             transform.position = new Vector3(transform.position.x, -0.001f, -10);
         }
         if (transform.position.y < -0.85f)

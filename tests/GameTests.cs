@@ -185,6 +185,10 @@ public class GameTests
         Assert.Equal(-0.001f, camera.position.y);
         Play("drag 512 -1200", "wait 0.1");
         Assert.Equal(-0.84999f, camera.position.y);
+
+        camera.position = new Vector3(0, 0, -10);
+        Play("drag 512 200", "wait 0.1");
+        Assert.Equal(Find("dolphine1").transform.position.y, camera.position.y);
     }
 
     [Fact]
