@@ -39,13 +39,13 @@ public class CollisionHandler : MonoBehaviour {
 					GameObject.Find ("dolphine1").transform.localEulerAngles = new Vector3 (0, 0, 30);
 					// The push uses this handler's own up vector, not the dolphin's, so it depends
 					// on how this object is rotated.
-					GameObject.Find ("dolphine1").gameObject.GetComponent<Rigidbody> ().AddForce (transform.up * 100);
+					GameObject.Find ("dolphine1").GetComponent<Rigidbody> ().AddForce (transform.up * 100);
 					// The 0.5 s delay lets the upward push act before gravity pulls the dolphin
 					// back down.
 					Invoke ("EnaleGravity", 0.5f);	
 				} else {
 					GameObject.Find ("dolphine1").transform.localEulerAngles = new Vector3 (0, 0, -30);
-					GameObject.Find ("dolphine1").gameObject.GetComponent<Rigidbody> ().AddForce (transform.up * 100);
+					GameObject.Find ("dolphine1").GetComponent<Rigidbody> ().AddForce (transform.up * 100);
 					Invoke ("EnaleGravity", 0.5f);	
 				}
 			} 

@@ -11,7 +11,7 @@ public class FollowCam : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		dolphin = GameObject.Find ("dolphine1").gameObject;
+		dolphin = GameObject.Find ("dolphine1");
 
 	}
 	

@@ -7,7 +7,7 @@ public class FollowCam2 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        dolphin = GameObject.Find("dolphine1").gameObject;  
+        dolphin = GameObject.Find("dolphine1");  
     }
 
     // Update is called once per frame
