@@ -42,18 +42,18 @@ public class CollisionHandler : MonoBehaviour {
 					GameObject.Find ("dolphine1").GetComponent<Rigidbody> ().AddForce (transform.up * 100);
 					// The 0.5 s delay lets the upward push act before gravity pulls the dolphin
 					// back down.
-					Invoke ("EnaleGravity", 0.5f);	
+					Invoke ("EnableGravity", 0.5f);	
 				} else {
 					GameObject.Find ("dolphine1").transform.localEulerAngles = new Vector3 (0, 0, -30);
 					GameObject.Find ("dolphine1").GetComponent<Rigidbody> ().AddForce (transform.up * 100);
-					Invoke ("EnaleGravity", 0.5f);	
+					Invoke ("EnableGravity", 0.5f);	
 				}
 			} 
 			else if (other.name == "downbg") {
 				// Set Vector for Dolphine
 				GameObject.Find ("dolphine1").transform.localEulerAngles = new Vector3 (0,0,0);
 
-				// The top edge is re-armed here and disarmed in EnaleGravity, so only one of upbg
+				// The top edge is re-armed here and disarmed in EnableGravity, so only one of upbg
 				// and downbg is live at a time. This keeps the bounce from firing twice.
 				GameObject.Find ("upbg").GetComponent<BoxCollider> ().enabled = true;
 				// Kinematic with no gravity holds the dolphin still for the 0.5 s until
@@ -474,11 +474,10 @@ public class CollisionHandler : MonoBehaviour {
 
 
 	/// <summary>
-	/// The name is used as an Invoke string, so the spelling must stay exactly as it is. After the
-	/// upward bounce, this swaps the live edge from top to bottom and lets gravity pull the dolphin
-	/// down.
+	/// Called by Invoke under its name. After the upward bounce, this swaps the live edge from top to
+	/// bottom and lets gravity pull the dolphin down.
 	/// </summary>
-	void EnaleGravity(){
+	void EnableGravity(){
 		GameObject.Find ("downbg").GetComponent<BoxCollider> ().enabled = true;
 		GameObject.Find ("upbg").GetComponent<BoxCollider> ().enabled = false;
 		GameObject.Find ("dolphine1").GetComponent<Rigidbody> ().useGravity = true;
