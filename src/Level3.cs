@@ -1,7 +1,6 @@
 using UnityEngine;
 #pragma warning disable 0414
 using System.Linq;
-#pragma warning disable 0414
 using UnityEngine.SceneManagement;
 
 
