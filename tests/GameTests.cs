@@ -6,7 +6,7 @@ using Xunit;
 // The stand-in engine and GeneralClass are static: the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Each job played through the example host's commands, as from the start command.</summary>
+/// <summary>Each level of the game played through the example host's commands, as from the start command.</summary>
 public class GameTests
 {
     static string Play(params string[] lines)
